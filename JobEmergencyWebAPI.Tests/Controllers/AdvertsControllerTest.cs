@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using JobEmergencyWebAPI;
 using JobEmergencyWebAPI.Controllers;
@@ -135,6 +137,32 @@ namespace JobEmergencyWebAPI.Tests.Controllers
             Assert.Fail();
             // Never reached, because the line above always throws.
             Assert.AreEqual(0, result.Count());
+        }
+
+        [TestMethod]
+        public void GetAdvertFail()
+        {
+            // Arrange
+            AdvertsController controller = new AdvertsController(new FakeJobEmergencyRepository());
+
+            // Act
+            HttpResponseException e = Assert.ThrowsException<HttpResponseException>(() => controller.GetAdvert(99));
+
+            // Assert
+            Assert.AreEqual(HttpStatusCode.NotFound, e.Response.StatusCode);
+        }
+
+        [TestMethod]
+        public void ApiRoutes()
+        {
+            // Arrange
+            HttpConfiguration config = new HttpConfiguration();
+            WebApiApplication.Register(config);
+            HttpClient client = new HttpClient(new HttpServer(config));
+
+            // Act and Assert
+            Assert.AreEqual(HttpStatusCode.OK, client.GetAsync("http://localhost/api/adverts/2").Result.StatusCode);
+            Assert.AreEqual(HttpStatusCode.NotFound, client.GetAsync("http://localhost/api/adverts?category=Unknown").Result.StatusCode);
         }
 
         [TestMethod]

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace JobEmergencyWebAPI.Models
+{
+    public interface IJobEmergencyRepository
+    {
+        IEnumerable<Advert> GetAllAdverts();
+    }
+}
