@@ -98,8 +98,6 @@ namespace JobEmergencyWebAPI.Tests.Controllers
         {
 
             // Arrange
-            int[] count = new int[] { 1, 2, 4, 1};
-            int i = 0;
             // One controller serves every lookup, so GetAdvert must not alter the store between
             // calls.
             AdvertsController controller = new AdvertsController(new FakeJobEmergencyRepository());
@@ -114,8 +112,6 @@ namespace JobEmergencyWebAPI.Tests.Controllers
                 Assert.IsNotNull(result);
                 // Each number 1 to 8 must resolve to its own advert, not merely to a non-null one.
                 Assert.AreEqual(id, result.AdvertID);
-
-                i++;
             }
         }
 
