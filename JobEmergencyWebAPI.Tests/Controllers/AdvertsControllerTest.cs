@@ -75,7 +75,7 @@ namespace JobEmergencyWebAPI.Tests.Controllers
             string[] category = new string[4] { "Fitness and Leisure", "Pubs, Clubs and Restaurants", "Childcare", "Work Experience and Intership" };
             // Expected advert count per category, index-matched to the category array: 1 + 2 + 4 +
             // 1 covers all eight sample adverts.
-            int[] cont = new int[] { 1, 2, 4, 1 };
+            int[] count = new int[] { 1, 2, 4, 1 };
             int i = 0;
 
             // Act
@@ -89,7 +89,7 @@ namespace JobEmergencyWebAPI.Tests.Controllers
 
                 // Assert
                 Assert.IsNotNull(result);
-                Assert.AreEqual(cont[i], result.Count());
+                Assert.AreEqual(count[i], result.Count());
                 i++;
             }
         }
