@@ -142,7 +142,7 @@ namespace JobEmergencyWebAPI.Tests.Controllers
             AdvertsController controller = new AdvertsController(new FakeJobEmergencyRepository());
 
             // Act
-            HttpResponseException e = Assert.ThrowsException<HttpResponseException>(() => controller.GetAdvert(99));
+            HttpResponseException e = Assert.ThrowsExactly<HttpResponseException>(() => controller.GetAdvert(99));
 
             // Assert
             Assert.AreEqual(HttpStatusCode.NotFound, e.Response.StatusCode);
